@@ -574,6 +574,11 @@ namespace colorclassic
         /// listMaxLenght. A copy is returned because the drawing bitmap is disposed when the using
         /// block ends. Returns null on any failure, for example a zero-sized control.
         /// </summary>
+        public Bitmap menuBackImage(Control control)
+        {
+            return menuBackImage(control, Color.Red);
+        }
+
         public Bitmap menuBackImage(Control control, Color color)
         {
             try

@@ -55,9 +55,10 @@ namespace colorclassic {
 		/// listMaxLenght is the upper bound for the stored lists.
 		/// </summary>
 		private const int listMaxLenght = 20;
-		private const string emptyText = "Empty";
+		private readonly string emptyText = "Empty";
 		public const string autostartText = "autostart";
 		private string[] args;
+		private static colorclassic.Properties.Settings savedSettings = colorclassic.Properties.Settings.Default;
 		private int startCounter;
 
 		#endregion
@@ -209,6 +210,10 @@ namespace colorclassic {
 		/// </summary>
 		private int[] numberKeyCodes = new[] { 49, 50, 51, 52, 53, 54 };
 		private int[] numpadKeyCodes = new[] { 97, 98, 99, 100, 101, 102 };
+		/// <summary>
+		/// Virtual-key codes of F1 to F6, one per tray item.
+		/// </summary>
+		private static int[] functionKeyCodes = new[] { 112, 113, 114, 115, 116, 117 };
 		/// <summary>
 		/// keyNumber sets how many hotkey ids WndProc accepts. It has to stay no larger than the
 		/// number of tray profile items, or the extra ids hit the swallowed exception.
@@ -580,7 +585,7 @@ namespace colorclassic {
 		private PictureBox pictureBox17;
 		private PictureBox pictureBox29;
 		private Label lbVersion;
-		private LinkLabel llCalvoDex;
+		private LinkLabel llWinTools;
 		private LinkLabel lbActivate;
 		private ToolStripMenuItem exportImportMenu;
 		private ToolStripMenuItem defaultMenu;
