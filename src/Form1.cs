@@ -27,7 +27,7 @@ namespace colorclassic {
 		private const string regHighContrastKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Themes\DefaultColors\HighContrast";
 		private const string regDefaultColorsKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Themes\DefaultColors";
 		private const string regPreText = @"HKEY_LOCAL_MACHINE\";
-		private const string generalHelp = "https://www.helpsite.example/";
+		internal const string generalHelp = "https://www.helpsite.example/";
 		/// <summary>
 		/// Placeholder for a profile color that has not been set. checkContainsValue treats any
 		/// entry equal to it as missing.
