@@ -119,6 +119,23 @@ namespace colorclassic.Tests
         public static RadioButton Radio(Form1 f, int i) { return Get<List<RadioButton>>(f, "radioList")[i]; }
         public static T Item<T>(Form1 f, string name) { return Get<T>(f, name); }
 
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int dup(int fd);
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int dup2(int fd, int fd2);
+
+        /// <summary>What the stand-ins of stubs/ print to standard output while the action runs.</summary>
+        public static string Stdout(Action action)
+        {
+            string path = System.IO.Path.GetTempFileName();
+            int saved = dup(1);
+            using (var file = System.IO.File.OpenWrite(path))
+            {
+                dup2((int)file.SafeFileHandle.DangerousGetHandle(), 1);
+                try { action(); }
+                finally { dup2(saved, 1); }
+            }
+            return System.IO.File.ReadAllText(path);
+        }
+
         public static IEnumerable<Control> All(Control c)
         {
             foreach (Control x in c.Controls) { yield return x; foreach (var y in All(x)) yield return y; }
