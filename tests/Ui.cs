@@ -37,11 +37,21 @@ namespace colorclassic.Tests
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
+                    // Mono shows a common dialog opened again through the same form.
+                    seen.RemoveWhere(f => !f.Visible);
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (!f.Modal || !f.Visible || !seen.Add(f)) continue;
-                        if (answers.Count > 0) answers.Dequeue()(f);
-                        else { unexpected.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" | ", All(f).Select(c => c.Text))); f.Close(); }
+                        try
+                        {
+                            if (answers.Count == 0) throw new Exception("no answer waits");
+                            answers.Dequeue()(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            unexpected.Add(ex.Message + ": " + f.GetType().Name + " " + f.Text + " " + string.Join(" | ", All(f).Select(c => c.Text)));
+                            f.Close();
+                        }
                     }
                 };
                 timer.Start();
