@@ -15,8 +15,10 @@ namespace colorclassic.Tests
             {
                 Ui.Reset();
                 Registry.CurrentUser.CreateSubKey(@"Control Panel\Colors").SetValue("Hilight", "1 2 3");
-                Ui.Answer(Ui.Press("Accept"), Ui.Press("Cancel"));
+                string backup = System.IO.Path.GetTempFileName() + ".reg";
+                Ui.Answer(Ui.Press("Accept"), Ui.Press("OK"), Ui.PickFile(backup));
                 Form1 form = Ui.Start(accepted: false);
+                Assert.Contains("\"Hilight\"=\"1 2 3\"", System.IO.File.ReadAllText(backup));
                 Assert.True(Settings.Default.accept);
                 Assert.False(Settings.Default.FirstRun);
                 Assert.True(ClassKey.activated);
@@ -24,6 +26,21 @@ namespace colorclassic.Tests
                 Assert.Equal(System.Drawing.Color.FromArgb(1, 2, 3), Ui.Swatch(form, 0).BackColor);
                 Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 255), Ui.Swatch(form, 1).BackColor);
                 Assert.True(form.Visible);
+            });
+        }
+
+        [Fact]
+        public void AutostartArgumentStartsHidden()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Reset();
+                Settings.Default.accept = true;
+                Form1 form = new Form1();
+                form.GetType().GetField("args", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, new[] { "colorclassic.exe", Form1.autostartText });
+                form.Show();
+                Ui.Pump(() => Ui.Get<bool>(form, "initOk"));
+                Assert.False(form.Visible);
             });
         }
 
