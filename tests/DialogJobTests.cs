@@ -12,10 +12,6 @@ namespace colorclassic.Tests
     {
         const string trialKey = @"SOFTWARE\Pridevex";
 
-        static string Text(Form f, string name) { return Ui.All(f).First(c => c.Name == name).Text; }
-
-        static T Find<T>(Form f, string name) where T : Control { return (T)Ui.All(f).First(c => c.Name == name); }
-
         // The answering timer does not tick while an answer runs, so a click that opens another
         // dialog is posted with BeginInvoke and runs after the answer returns.
 
@@ -36,7 +32,7 @@ namespace colorclassic.Tests
 
                 Ui.Answer(f =>
                 {
-                    var grid = Find<DataGridView>(f, "gridTexts");
+                    var grid = Ui.Find<DataGridView>(f, "gridTexts");
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "settingsMenu").Cells[2];
                     grid.BeginEdit(true);
                     grid.EditingControl.Text = "My settings";
@@ -66,14 +62,14 @@ namespace colorclassic.Tests
                     Ui.Answer(f =>
                     {
                         about = f;
-                        Find<TextBox>(f, "tbKey").Text = "ABCD-EFGH";
+                        Ui.Find<TextBox>(f, "tbKey").Text = "ABCD-EFGH";
                         f.BeginInvoke((Action)(() => { Ui.Press("Activate")(f); Ui.Press("Close")(f); }));
-                    }, Ui.PressAndCheck("OK", f => Assert.Equal("Not activated", Text(f, "tbBottom"))));
+                    }, Ui.PressAndCheck("OK", f => Assert.Equal("Not activated", Ui.Find<Control>(f, "tbBottom").Text)));
                     Ui.Call(link, "OnClick", EventArgs.Empty);
                     var texts = Ui.All(about).Select(c => c.Text).ToList();
                     Assert.Contains("colorclassic", texts);
                     Assert.Contains("Version: 1.0.0", texts);
-                    Assert.Equal("Trial: 5 Day", Text(about, "lbStatus"));
+                    Assert.Equal("Trial: 5 Day", Ui.Find<Control>(about, "lbStatus").Text);
                     Assert.True(ClassKey.activated);
                     Assert.Equal(5, ClassKey.readExpiryDate().remainingDays);
                 }
@@ -96,14 +92,14 @@ namespace colorclassic.Tests
                 Ui.Answer(f =>
                 {
                     fs = (FormSettings)f;
-                    Find<RadioButton>(f, "rbDefault").Checked = true;
-                    Find<RadioButton>(f, "rbNumber").Checked = true;
-                    Find<CheckBox>(f, "cbAutostart").Checked = true;
-                    Find<RadioButton>(f, "rbEventDriven").Checked = true;
+                    Ui.Find<RadioButton>(f, "rbDefault").Checked = true;
+                    Ui.Find<RadioButton>(f, "rbNumber").Checked = true;
+                    Ui.Find<CheckBox>(f, "cbAutostart").Checked = true;
+                    Ui.Find<RadioButton>(f, "rbEventDriven").Checked = true;
                     f.BeginInvoke((Action)(() =>
                     {
-                        Ui.Call(Find<PictureBox>(f, "pbCustomTestColor"), "OnClick", EventArgs.Empty);
-                        var tabs = Find<TabControl>(f, "tabControl1");
+                        Ui.Call(Ui.Find<PictureBox>(f, "pbCustomTestColor"), "OnClick", EventArgs.Empty);
+                        var tabs = Ui.Find<TabControl>(f, "tabControl1");
                         tabs.SelectedTab = tabs.TabPages["tabSave"];
                     }));
                 }, f => Ui.PickColor(Ui.Get<ColorDialog>(fs, "colorDialog1"), System.Drawing.Color.FromArgb(0x12, 0x34, 0x56))(f));
@@ -119,16 +115,16 @@ namespace colorclassic.Tests
                 bool autostart = false;
                 Ui.Answer(f =>
                 {
-                    autostart = Find<CheckBox>(f, "cbAutostart").Checked;
+                    autostart = Ui.Find<CheckBox>(f, "cbAutostart").Checked;
                     f.BeginInvoke((Action)(() =>
                     {
-                        Find<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                        Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 2;
                         Ui.Press("Reset All")(f);
                         Ui.Press("Upgrade")(f);
                         Ui.Press("Open")(f);
                         f.Close();
                     }));
-                }, Ui.Press("Cancel"), Ui.Press("Cancel"), Ui.PressAndCheck("Cancel", f => Assert.StartsWith("1. Message: Cannot find", Text(f, "tbBottom"))));
+                }, Ui.Press("Cancel"), Ui.Press("Cancel"), Ui.PressAndCheck("Cancel", f => Assert.StartsWith("1. Message: Cannot find", Ui.Find<Control>(f, "tbBottom").Text)));
                 Ui.Click(settingsMenu);
                 Assert.True(autostart);
                 Assert.Equal((int)CloseModeEnum.Default, Settings.Default.closeModeInt);
@@ -182,7 +178,7 @@ namespace colorclassic.Tests
                 File.WriteAllLines(file, new[] { "a ? 1/a ? x", "b 1/b", " ? 1/c", "d ?  ", "e ? 6/e", "f ? //f", "g ? 3", "old ? 2/new", "h ? 0/h", "i ? 5/i" });
                 Ui.Answer(f => f.BeginInvoke((Action)(() =>
                 {
-                    Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                    Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
                     Ui.Get<ToolStripMenuItem>(f, "importMenu").PerformClick();
                     f.Close();
                 })), Ui.PickFile(file));

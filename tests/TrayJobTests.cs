@@ -38,8 +38,6 @@ namespace colorclassic.Tests
             return Ui.Stdout(() => { strip.Show(Point.Empty); MouseClick(strip, Ui.Get<ToolStripItem>(f, item)); });
         }
 
-        static string Text(Form f, string name) { return Ui.All(f).First(c => c.Name == name).Text; }
-
         static ToolStripMenuItem Menu(Form f, string name) { return Ui.Get<ToolStripMenuItem>(f, name); }
 
         static void Click(Form f, string name) { Ui.Click(Menu(f, name)); }
@@ -108,7 +106,7 @@ namespace colorclassic.Tests
                 Assert.Contains("13=#532900", Ui.Stdout(() => Ui.Call(form, "WndProc", hotkey)));
 
                 string info = null;
-                Ui.Answer(f => { info = Text(f, "tbBottom"); Ui.Press("OK")(f); });
+                Ui.Answer(f => { info = Ui.Find<Control>(f, "tbBottom").Text; Ui.Press("OK")(f); });
                 Click(form, "hotkeyInfoMenu");
                 Assert.Contains("Control Shift [Num2] ➔ Profile 2", info);
             });
@@ -175,7 +173,7 @@ namespace colorclassic.Tests
                 Assert.True(settings.showHighContrast);
                 string saved = null;
                 Ui.Answer(Ui.Press("OK"), Ui.Press("OK"), Ui.PickColor(Ui.Get<ColorDialog>(form, "colorDialog1"), picked),
-                    f => { saved = Text(f, "tbBottom"); Ui.Press("OK")(f); });
+                    f => { saved = Ui.Find<Control>(f, "tbBottom").Text; Ui.Press("OK")(f); });
                 Click(form, "setDefaultHighContrastMenu");
                 Click(form, "setDefaultStandardMenu");
                 Assert.Equal(0x00ffeb1a, hilight("HighContrast"));

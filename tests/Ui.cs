@@ -146,6 +146,8 @@ namespace colorclassic.Tests
             return System.IO.File.ReadAllText(path);
         }
 
+        public static T Find<T>(Form f, string name) where T : Control { return (T)All(f).First(c => c.Name == name); }
+
         public static IEnumerable<Control> All(Control c)
         {
             foreach (Control x in c.Controls) { yield return x; foreach (var y in All(x)) yield return y; }
