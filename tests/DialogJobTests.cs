@@ -10,7 +10,8 @@ namespace colorclassic.Tests
 {
     public class DialogJobTests
     {
-        const string trialKey = @"SOFTWARE\Pridevex";
+        // The trial record's key, as ClassKey names it.
+        static readonly string trialKey = (string)typeof(ClassKey).GetField("registryPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 
         // The answering timer does not tick while an answer runs, so a click that opens another
         // dialog is posted with BeginInvoke and runs after the answer returns.
