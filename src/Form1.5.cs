@@ -91,6 +91,7 @@ namespace colorclassic
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             removeHotkey();
+            notifyIcon1.Visible = false;
             try
             {
                 UnhookWinEvent(m_hhook);
