@@ -27,6 +27,7 @@ namespace colorclassic
                     result = false;
                 }
             }
+            key.Close();
             return result;
         }
 
@@ -41,6 +42,7 @@ namespace colorclassic
                 // harmless.
                 key.DeleteValue(System.Windows.Forms.Application.ProductName, false);
             }
+            key.Close();
         }
     }
 }

@@ -571,6 +571,7 @@ namespace colorclassic
             {
                 value = true;
             }
+            fm.Dispose();
 
             return value;
         }
@@ -653,6 +654,7 @@ namespace colorclassic
                     {
                     }
                 }
+                fm.Dispose();
             }
             catch (Exception ex)
             {

@@ -453,11 +453,13 @@ namespace colorclassic
             applyAndLogOffMenu.Enabled = false;
             this.Refresh();
             notifyIcon1.Text = Application.ProductName;
-            colorsToRegistry();
-            logOff();
+            if (colorsToRegistry())
+            {
+                logOff();
+            }
         }
 
-        private void colorsToRegistry()
+        private bool colorsToRegistry()
         {
             // History is recorded before the colours are overwritten.
             addToHistory(colorSave);
@@ -482,13 +484,15 @@ namespace colorclassic
                 // The key is flushed so the new values are on disk before log-off.
                 rk.Flush();
                 rk.Close();
+                return true;
             }
             catch (Exception ex)
             {
                 ExceptionTextOut(ex);
                 // If the key cannot be opened for writing, the program exits after reporting, and
-                // logOff is never reached.
+                // the false result keeps applyAndLogOff from reaching logOff.
                 Application.Exit();
+                return false;
             }
         }
 
@@ -782,6 +786,7 @@ namespace colorclassic
                     continue;
                 }
             }
+            defaultKey.Close();
         }
 
         private void exportAdvancedMenu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)

@@ -86,6 +86,7 @@ namespace colorclassic
                 }
                 setCustomTestColor();
             }
+            fs.Dispose();
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -686,6 +687,7 @@ namespace colorclassic
                 }
                 FormMessage fm = new FormMessage(hotkeyInfoMenu.Text, sb.ToString(), false, this);
                 fm.ShowDialog(this);
+                fm.Dispose();
             }
             catch (Exception ex)
             {
@@ -775,7 +777,10 @@ namespace colorclassic
                         {
                             try
                             {
-                                item.Image = Icon.ExtractAssociatedIcon(path).ToBitmap();
+                                using (Icon icon = Icon.ExtractAssociatedIcon(path))
+                                {
+                                    item.Image = icon.ToBitmap();
+                                }
                             }
                             catch
                             {
@@ -1158,10 +1163,11 @@ namespace colorclassic
             }
             catch { }
 
+            Image thisImage = null;
             try
             {
                 imageMenu.Text = LangClass.getTextFromDict("ImageText");
-                Image thisImage= Clipboard.GetImage();
+                thisImage = Clipboard.GetImage();
                 // Images over one million pixels are rejected before the slow GetPixel scan.
                 if (thisImage.Width * thisImage.Height > 1000000)
                 {
@@ -1169,7 +1175,7 @@ namespace colorclassic
                     return;
                 }
 
-                Bitmap bmpImage = (Bitmap)Clipboard.GetImage();
+                Bitmap bmpImage = (Bitmap)thisImage;
                 HashSet<Color> hs = new HashSet<Color>();
                 for (int x = 0; x < bmpImage.Width; x++)
                 {
@@ -1190,6 +1196,10 @@ namespace colorclassic
                 this.imageMenu.Enabled = true;
             }
             catch { }
+            finally
+            {
+                thisImage?.Dispose();
+            }
         }
     }
 }

@@ -309,7 +309,10 @@ namespace colorclassic {
 				if (colorclassic.Properties.Settings.Default.FirstRun) {
 					colorclassic.Properties.Settings.Default.FirstRun = false;
 					colorclassic.Properties.Settings.Default.Save();
-					if (Registry.CurrentUser.OpenSubKey(colorsKeyPath).GetValueNames().Count() > 0) {
+					RegistryKey colorsKey = Registry.CurrentUser.OpenSubKey(colorsKeyPath);
+					int colorCount = colorsKey.GetValueNames().Count();
+					colorsKey.Close();
+					if (colorCount > 0) {
 						string top = "Do you want to save your default settings?";
 						string bot = "[Recommended]";
 						FormMessage fm = new FormMessage(top, bot, true) {

@@ -236,11 +236,12 @@ namespace colorclassic
             }
 
             // The saved states are assigned above before this handler is attached, so loading them
-            // does not run it.
+            // does not run it. It runs once here, so a single saved modifier starts disabled.
             foreach (CheckBox cb in hotkeyCheckBoxList)
             {
                 cb.CheckedChanged += new EventHandler(CheckBox_CheckedChanged);
             }
+            CheckBox_CheckedChanged(null, EventArgs.Empty);
             if (!ClassKey.activated)
             {
                 cbEnableHotkey.Checked = false;
@@ -510,6 +511,10 @@ namespace colorclassic
             {
                 // The panel is rebuilt from scratch after add, import and delete, so it is cleared
                 // first to avoid duplicate rows.
+                foreach (Control row in autoAppsPanel.Controls.Cast<Control>().ToList())
+                {
+                    row.Dispose();
+                }
                 autoAppsPanel.Controls.Clear();
 
                 List<Panel> panelSourceList = new List<Panel>();
@@ -598,19 +603,27 @@ namespace colorclassic
                         // The icon comes from the first running instance that has a main window
                         // title. If none is running, the picture stays empty. A process that
                         // throws is skipped.
-                        foreach (Process process in Process.GetProcessesByName(savedSettings.processNameAutoProfile[i]))
+                        Process[] processes = Process.GetProcessesByName(savedSettings.processNameAutoProfile[i]);
+                        foreach (Process process in processes)
                         {
                             try
                             {
                                 if (!string.IsNullOrEmpty(process.MainWindowTitle))
                                 {
                                     string path = Form1.getPath(process);
-                                    pic.BackgroundImage = Icon.ExtractAssociatedIcon(path).ToBitmap();
+                                    using (Icon icon = Icon.ExtractAssociatedIcon(path))
+                                    {
+                                        pic.BackgroundImage = icon.ToBitmap();
+                                    }
                                     pic.BackgroundImageLayout = ImageLayout.Zoom;
                                     break;
                                 }
                             }
                             catch { }
+                        }
+                        foreach (Process process in processes)
+                        {
+                            process.Dispose();
                         }
                     }
                     catch { }

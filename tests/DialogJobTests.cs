@@ -113,10 +113,13 @@ namespace colorclassic.Tests
                 Assert.Equal(Application.ExecutablePath + " autostart",
                     Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run").GetValue("colorclassic"));
 
-                bool autostart = false;
+                // Alt as the only stored modifier starts disabled, so it can't be cleared.
+                Settings.Default.modCtrl = false;
+                bool autostart = false, altEnabled = true;
                 Ui.Answer(f =>
                 {
                     autostart = Ui.Find<CheckBox>(f, "cbAutostart").Checked;
+                    altEnabled = Ui.Find<CheckBox>(f, "cbAlt").Enabled;
                     f.BeginInvoke((Action)(() =>
                     {
                         Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 2;
@@ -128,6 +131,7 @@ namespace colorclassic.Tests
                 }, Ui.Press("Cancel"), Ui.Press("Cancel"), Ui.PressAndCheck("Cancel", f => Assert.StartsWith("1. Message: Cannot find", Ui.Find<Control>(f, "tbBottom").Text)));
                 Ui.Click(settingsMenu);
                 Assert.True(autostart);
+                Assert.False(altEnabled);
                 Assert.Equal((int)CloseModeEnum.Default, Settings.Default.closeModeInt);
                 Assert.False(form.IsDisposed);
             });
