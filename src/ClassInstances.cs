@@ -120,15 +120,15 @@ namespace colorclassic
         public static string GetExecutablePathAboveVista(int ProcessId)
         {
             StringBuilder stringBuilder = new StringBuilder(1024);
-            IntPtr intPtr = ClassInstances.OpenProcess(ClassInstances.ProcessAccessFlags.QueryLimitedInformation, false, ProcessId);
-            if (intPtr != IntPtr.Zero)
+            IntPtr hprocess = ClassInstances.OpenProcess(ClassInstances.ProcessAccessFlags.QueryLimitedInformation, false, ProcessId);
+            if (hprocess != IntPtr.Zero)
             {
                 try
                 {
                     int capacity = stringBuilder.Capacity;
                     // The size parameter carries the buffer capacity in and the written length
                     // out.
-                    if (ClassInstances.QueryFullProcessImageName(intPtr, 0, stringBuilder, out capacity))
+                    if (ClassInstances.QueryFullProcessImageName(hprocess, 0, stringBuilder, out capacity))
                     {
                         return stringBuilder.ToString();
                     }
@@ -136,7 +136,7 @@ namespace colorclassic
                 finally
                 {
                     // The handle is closed on every path, including a failed query.
-                    ClassInstances.CloseHandle(intPtr);
+                    ClassInstances.CloseHandle(hprocess);
                 }
             }
             // Reached when the open or the query fails; the caller swallows the exception.

@@ -60,7 +60,7 @@ namespace colorclassic
         }
 
         /// <summary>
-        /// One channel is forced to 255 and the other two are drawn from listMaxLenght up to 234,
+        /// One channel is forced to 255 and the other two are drawn from listMaxLength up to 234,
         /// because Random.Next excludes its upper bound. Style 0 maxes red, 1 maxes green, and any
         /// other value maxes blue.
         /// </summary>
@@ -68,7 +68,7 @@ namespace colorclassic
         {
             int bigger = 255;
 
-            int min = listMaxLenght;
+            int min = listMaxLength;
             int max = 235;
             int red = rnd.Next(min, max);
             int green = rnd.Next(min, max);
@@ -571,7 +571,7 @@ namespace colorclassic
 
         /// <summary>
         /// Draws a 4 pixel high, 35 pixel wide red marker along the bottom edge, starting at x =
-        /// listMaxLenght. A copy is returned because the drawing bitmap is disposed when the using
+        /// listMaxLength. A copy is returned because the drawing bitmap is disposed when the using
         /// block ends. Returns null on any failure, for example a zero-sized control.
         /// </summary>
         public Bitmap menuBackImage(Control control)
@@ -590,7 +590,7 @@ namespace colorclassic
                     {
                         using (Brush brush = new SolidBrush(color))
                         {
-                            g.FillRectangle(brush, listMaxLenght, bmp.Height - 4, 35, 4);
+                            g.FillRectangle(brush, listMaxLength, bmp.Height - 4, 35, 4);
                         }
                     }
                     bmpSelected = new Bitmap(bmp);
@@ -604,7 +604,7 @@ namespace colorclassic
         }
 
 
-        private void toolStripTextBox1_TextChanged(object sender, EventArgs e)
+        private void searchTextBox_TextChanged(object sender, EventArgs e)
         {
             if (!initOk)
             {
@@ -650,17 +650,17 @@ namespace colorclassic
                     {
                         return;
                     }
-                    int r = -1;
-                    int g = -1;
+                    int green = -1;
+                    int blue = -1;
 
                     Color color = Color.Transparent;
 
                     try
                     {
                         int red = Convert.ToInt32(colorStringArray[0]);
-                        r = Convert.ToInt32(colorStringArray[1]);
-                        g = Convert.ToInt32(colorStringArray[2]);
-                        color = Color.FromArgb(red, r, g);
+                        green = Convert.ToInt32(colorStringArray[1]);
+                        blue = Convert.ToInt32(colorStringArray[2]);
+                        color = Color.FromArgb(red, green, blue);
                     }
                     catch { }
                     searchColor(color);
@@ -874,8 +874,8 @@ namespace colorclassic
                     pasteStruct.index = index;
                     pasteStruct.color = pictureList[index].BackColor;
                     pasteList.Add(pasteStruct);
-                    // The list is capped at listMaxLenght entries by dropping the oldest.
-                    if (pasteList.Count > listMaxLenght)
+                    // The list is capped at listMaxLength entries by dropping the oldest.
+                    if (pasteList.Count > listMaxLength)
                     {
                         pasteList.RemoveAt(0);
                     }
@@ -946,7 +946,7 @@ namespace colorclassic
                 }
                 historyList.Add(historyStruct);
                 // History uses the same cap as the paste list, dropping the oldest snapshot first.
-                if (historyList.Count > listMaxLenght)
+                if (historyList.Count > listMaxLength)
                 {
                     historyList.RemoveAt(0);
                 }

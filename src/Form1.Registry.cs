@@ -882,10 +882,10 @@ namespace colorclassic
         /// </summary>
         private void setDefaultValue(Dictionary<string, string> itemDict, string keyName)
         {
-            RegistryKey histKey = null;
+            RegistryKey defaultKey = null;
             try
             {
-                histKey = createRegistryKey(keyName);
+                defaultKey = createRegistryKey(keyName);
             }
             catch (Exception ex)
             {
@@ -900,7 +900,7 @@ namespace colorclassic
                     // For example "00000010" parses to 16. The leading zero byte keeps the value
                     // inside the positive Int32 range.
                     int int32 = Convert.ToInt32(item.Value, 16);
-                    histKey.SetValue(item.Key, int32, RegistryValueKind.DWord);
+                    defaultKey.SetValue(item.Key, int32, RegistryValueKind.DWord);
                 }
                 catch
                 {
@@ -908,7 +908,7 @@ namespace colorclassic
                 }
             }
 
-            histKey.Close();
+            defaultKey.Close();
 
             string text = LangClass.getTextFromDict("DefaultValuesRestored");
             // The message shows the full path of the key that was written.

@@ -41,11 +41,11 @@ namespace colorclassic
         private void rbKiir()
         {
             // NamesInt 0 shows the Windows names and any other value shows the registry names.
-            bool regOrig = savedSettings.NamesInt == 0;
+            bool showWindowsNames = savedSettings.NamesInt == 0;
 
             for (int i = 0; i < itemNumber; i++)
             {
-                if (regOrig)
+                if (showWindowsNames)
                 {
                     radioList[i].Text = registryDefaultList[i].winName;
                 }
@@ -107,7 +107,7 @@ namespace colorclassic
             catch
             {
             }
-            tableLayoutPanel1.Padding = new Padding(listMaxLenght, 15, 0, 0);
+            tableLayoutPanel1.Padding = new Padding(listMaxLength, 15, 0, 0);
             foreach (sBase sb in registryDefaultList)
             {
                 DictClass.langDictOrig.Add(sb.regName, sb.ttName);

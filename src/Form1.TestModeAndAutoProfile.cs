@@ -262,7 +262,7 @@ namespace colorclassic
                             }
                         }
                     }
-                    // The test colours are applied before the timer starts. timer1_Tick restores
+                    // The test colours are applied before the timer starts. timerTestMode_Tick restores
                     // saveColorsArray and applies again once the counter reaches zero.
                     applyNow();
                     this.timerTestMode.Start();
@@ -278,10 +278,10 @@ namespace colorclassic
         {
             try
             {
-                string selectAllText = LangClass.getTextFromDict("SelectGroup");
-                this.selectGroup1Menu.Text = selectAllText + " 1";
-                this.selectGroup2Menu.Text = selectAllText + " 2";
-                this.selectGroup3Menu.Text = selectAllText + " 3";
+                string selectGroupText = LangClass.getTextFromDict("SelectGroup");
+                this.selectGroup1Menu.Text = selectGroupText + " 1";
+                this.selectGroup2Menu.Text = selectGroupText + " 2";
+                this.selectGroup3Menu.Text = selectGroupText + " 3";
 
                 string startText = LangClass.getTextFromDict("Start");
                 start10Menu.Text = startText + " [10]";
@@ -325,7 +325,7 @@ namespace colorclassic
             catch { }
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerTestMode_Tick(object sender, EventArgs e)
         {
             // Each tick decrements startCounter and the title shows the remaining count in groups
             // of firstKeyId ticks, plus one. For example, with a counter of 100 and a firstKeyId
@@ -411,10 +411,10 @@ namespace colorclassic
         {
             try
             {
-                string selectAllText = LangClass.getTextFromDict("RandomStyle");
-                this.randomStyle1Menu.Text = selectAllText + " 1";
-                this.randomStyle2Menu.Text = selectAllText + " 2";
-                this.randomStyle3Menu.Text = selectAllText + " 3";
+                string randomStyleText = LangClass.getTextFromDict("RandomStyle");
+                this.randomStyle1Menu.Text = randomStyleText + " 1";
+                this.randomStyle2Menu.Text = randomStyleText + " 2";
+                this.randomStyle3Menu.Text = randomStyleText + " 3";
 
                 foreach (var x in this.colorMenu.DropDownItems)
                 {
@@ -631,11 +631,11 @@ namespace colorclassic
         {
             try
             {
-                string iconMenuText = LangClass.getTextFromDict("Click");
+                string clickText = LangClass.getTextFromDict("Click");
                 StringBuilder sb = new StringBuilder();
-                sb.Append("Shift + " + iconMenuText + " ➔ " + LangClass.getTextFromDict("SelectButton"));
+                sb.Append("Shift + " + clickText + " ➔ " + LangClass.getTextFromDict("SelectButton"));
                 sb.Append(Environment.NewLine);
-                sb.Append("Control + " + iconMenuText + " ➔ " + LangClass.getTextFromDict("CheckUncheck"));
+                sb.Append("Control + " + clickText + " ➔ " + LangClass.getTextFromDict("CheckUncheck"));
                 sb.Append(Environment.NewLine);
 
                 if (ClassKey.activated)
@@ -865,9 +865,9 @@ namespace colorclassic
             return text;
         }
 
-        public void addToAutoProfileMenuDropDownOpened(ToolStripMenuItem rootIten)
+        public void addToAutoProfileMenuDropDownOpened(ToolStripMenuItem rootItem)
         {
-            foreach (var x in rootIten.DropDownItems)
+            foreach (var x in rootItem.DropDownItems)
             {
                 try
                 {
@@ -951,11 +951,11 @@ namespace colorclassic
                 int inx = savedSettings.processNameAutoProfile.IndexOf(activeProcessName);
                 if (inx < 0)
                 {
-                    if (normalPofileIndex >= 0)
+                    if (normalProfileIndex >= 0)
                     {
-                        applyCtxMenuNow(this.profileCtxMenuList[normalPofileIndex]);
-                        normalPofileIndex = -1;
-                        prevAutoPofileIndex = -1;
+                        applyCtxMenuNow(this.profileCtxMenuList[normalProfileIndex]);
+                        normalProfileIndex = -1;
+                        prevAutoProfileIndex = -1;
                     }
                     return;
                 }
@@ -969,24 +969,24 @@ namespace colorclassic
                 {
                     return;
                 }
-                if (prevAutoPofileIndex != nextProfileId)
+                if (prevAutoProfileIndex != nextProfileId)
                 {
                     // The profile in use before the first switch is recorded, marked by a
                     // BackgroundImage, so it can be restored later. 5 is used when none is marked.
-                    if (normalPofileIndex < 0)
+                    if (normalProfileIndex < 0)
                     {
-                        normalPofileIndex = 5;
+                        normalProfileIndex = 5;
                         for (int i = 0; i < profileCtxMenuList.Count; i++)
                         {
                             if (this.profileCtxMenuList[i].BackgroundImage != null)
                             {
-                                normalPofileIndex = i;
+                                normalProfileIndex = i;
                                 break;
                             }
                         }
                     }
                     applyCtxMenuNow(this.profileCtxMenuList[nextProfileId]);
-                    prevAutoPofileIndex = nextProfileId;
+                    prevAutoProfileIndex = nextProfileId;
                 }
             }
             catch {
@@ -1075,10 +1075,10 @@ namespace colorclassic
                     return;
                 }
                 // The extra form size beyond the minimum is shared out among the boxes: the width
-                // across firstKeyId columns and the height across listMaxLenght rows. For example,
+                // across firstKeyId columns and the height across listMaxLength rows. For example,
                 // 200 extra pixels over 10 columns adds 20 pixels of width to each box.
                 int pictureX = pictureList[0].MinimumSize.Width + (this.Width - this.MinimumSize.Width) / firstKeyId;
-                int pictureY = pictureList[0].MinimumSize.Height + (this.Height - this.MinimumSize.Height) / listMaxLenght;
+                int pictureY = pictureList[0].MinimumSize.Height + (this.Height - this.MinimumSize.Height) / listMaxLength;
                 Size pictureSize = new Size(pictureX,pictureY);
                 tableLayoutPanel1.SuspendLayout();
                 foreach (var x in pictureList)

@@ -18,7 +18,7 @@ namespace colorclassic {
 
 		private const uint WINEVENT_OUTOFCONTEXT = 0;
 		private const uint EVENT_SYSTEM_FOREGROUND = 3;
-		private const uint uintEVENT_SYSTEM_MINIMIZEEND = 23;
+		private const uint EVENT_SYSTEM_MINIMIZEEND = 23;
 
 		private const string colorsKeyPath = @"Control Panel\Colors";
 		private const string colorsFullKeyPath = @"HKEY_CURRENT_USER\Control Panel\Colors";
@@ -52,9 +52,9 @@ namespace colorclassic {
 
 		private bool initError;
 		/// <summary>
-		/// listMaxLenght is the upper bound for the stored lists.
+		/// listMaxLength is the upper bound for the stored lists.
 		/// </summary>
-		private const int listMaxLenght = 20;
+		private const int listMaxLength = 20;
 		private readonly string emptyText = "Empty";
 		public const string autostartText = "autostart";
 		private string[] args;
@@ -82,7 +82,7 @@ namespace colorclassic {
 
 		public delegate void WinEventDelegate(IntPtr hWinEventHook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint dwEventThread, uint dwmsEventTime);
 
-		WinEventDelegate dele = null;
+		WinEventDelegate winEventDelegate = null;
 
 		[DllImport("user32.dll")]
 		static extern IntPtr SetWinEventHook(uint eventMin, uint eventMax, IntPtr hmodWinEventProc, WinEventDelegate lpfnWinEventProc, uint idProcess, uint idThread, uint dwFlags);
@@ -232,8 +232,8 @@ namespace colorclassic {
 		/// <summary>
 		/// -1 means no profile has been applied automatically yet.
 		/// </summary>
-		private int prevAutoPofileIndex = -1;
-		private int normalPofileIndex = -1;
+		private int prevAutoProfileIndex = -1;
+		private int normalProfileIndex = -1;
 
 		private void Form1_Load(object sender, EventArgs e) {
 			try {
@@ -361,17 +361,17 @@ namespace colorclassic {
 				// The delegate is kept in a field because the native hook holds only a function
 				// pointer. A delegate with no managed reference could be garbage collected while
 				// the hook still calls it.
-				dele = WinEventProc;
+				winEventDelegate = WinEventProc;
 				// The hook covers every event from EVENT_SYSTEM_FOREGROUND (3) to
-				// uintEVENT_SYSTEM_MINIMIZEEND (23), including those in between. WinEventProc
+				// EVENT_SYSTEM_MINIMIZEEND (23), including those in between. WinEventProc
 				// filters them down to the two it needs. With WINEVENT_OUTOFCONTEXT, callbacks
 				// arrive on this thread's message loop, so the UI can be touched from them.
-				m_hhook = SetWinEventHook(EVENT_SYSTEM_FOREGROUND, uintEVENT_SYSTEM_MINIMIZEEND, IntPtr.Zero, dele, 0, 0, WINEVENT_OUTOFCONTEXT);
+				m_hhook = SetWinEventHook(EVENT_SYSTEM_FOREGROUND, EVENT_SYSTEM_MINIMIZEEND, IntPtr.Zero, winEventDelegate, 0, 0, WINEVENT_OUTOFCONTEXT);
 			}
 		}
 
 		public void WinEventProc(IntPtr hWinEventHook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint dwEventThread, uint dwmsEventTime) {
-			if (eventType == EVENT_SYSTEM_FOREGROUND || eventType == uintEVENT_SYSTEM_MINIMIZEEND) {
+			if (eventType == EVENT_SYSTEM_FOREGROUND || eventType == EVENT_SYSTEM_MINIMIZEEND) {
 				// Reuses the timer handler so that polling and event mode share one switching
 				// path. Sender and args are null here.
 				timerAutoProfile_Tick(null, null);
@@ -441,7 +441,7 @@ namespace colorclassic {
 			if (savedSettings.profileData.Count == settingsMinimum) { return; }
 			// Each of these arrays needs one entry per profile menu (four), because they are
 			// indexed by the profile number below.
-			Color[] scrollbarColors = new Color[] { Color.FromArgb(46, 0, 91), Color.FromArgb(83, 41, 0), Color.FromArgb(85, 0, 43), Color.FromArgb(0, 0, 91) };
+			Color[] backgroundColors = new Color[] { Color.FromArgb(46, 0, 91), Color.FromArgb(83, 41, 0), Color.FromArgb(85, 0, 43), Color.FromArgb(0, 0, 91) };
 
 			Color[] windowColors = new Color[] { Color.FromArgb(221, 187, 255), Color.FromArgb(255, 221, 187), Color.FromArgb(255, 204, 230), Color.FromArgb(204, 204, 255) };
 			savedSettings.profileData.Clear();
@@ -449,18 +449,18 @@ namespace colorclassic {
 			for (int i = 0; i < settingsMinimum; i++) {
 				// i % itemNumber repeats the default color set for each profile. For example, i =
 				// 40 takes default item 9.
-				int workIndex2 = i % itemNumber;
-				string c = ColorTranslator.ToHtml(Color.FromArgb((int)registryDefaultList[workIndex2].rDef, (int)registryDefaultList[workIndex2].gDef, (int)registryDefaultList[workIndex2].bDef));
+				int itemIndex = i % itemNumber;
+				string c = ColorTranslator.ToHtml(Color.FromArgb((int)registryDefaultList[itemIndex].rDef, (int)registryDefaultList[itemIndex].gDef, (int)registryDefaultList[itemIndex].bDef));
 				savedSettings.profileData.Add(c);
 			}
 
-			int scrollbarIndex = registryDefaultList.FindIndex(x => x.regName == "Background");
-			int painsIndex = registryDefaultList.FindIndex(x => x.regName == "Hilight");
+			int backgroundIndex = registryDefaultList.FindIndex(x => x.regName == "Background");
+			int hilightIndex = registryDefaultList.FindIndex(x => x.regName == "Hilight");
 			int windowIndex = registryDefaultList.FindIndex(x => x.regName == "Window");
 			for (int i = 0; i < profileMenuList.Count; i++) {
-				setProfileItem(i, scrollbarIndex, scrollbarColors[i]);
+				setProfileItem(i, backgroundIndex, backgroundColors[i]);
 				// Hilight gets the same color as Background in each profile.
-				setProfileItem(i, painsIndex, scrollbarColors[i]);
+				setProfileItem(i, hilightIndex, backgroundColors[i]);
 				setProfileItem(i, windowIndex, windowColors[i]);
 			}
 

@@ -142,7 +142,7 @@ namespace colorclassic
             initHotkey();
             initCloseMode();
             initCustomTestColor();
-            intitAutoAppsMode();
+            initAutoAppsMode();
 
             try
             {
@@ -152,7 +152,7 @@ namespace colorclassic
             catch { }
         }
 
-        private void intitAutoAppsMode()
+        private void initAutoAppsMode()
         {
             // 0 means polling and any other stored value shows as event-driven. Saving writes back
             // only 0 or 1.
@@ -330,7 +330,7 @@ namespace colorclassic
 
         private void saveAutoProfiles()
         {
-            // Every child of autoAppsPanel is a row Panel built by buildtAbAutoApps. A row that
+            // Every child of autoAppsPanel is a row Panel built by buildTabAutoApps. A row that
             // fails here is skipped and the others are still written.
             foreach (Panel panel in autoAppsPanel.Controls)
             {
@@ -498,14 +498,14 @@ namespace colorclassic
             catch { }
 
             // The rows are built only on the first visit to the tab. Later changes call
-            // buildtAbAutoApps directly.
+            // buildTabAutoApps directly.
             if (autoAppsPanel.Controls.Count == 0)
             {
-                buildtAbAutoApps();
+                buildTabAutoApps();
             }
         }
 
-        private void buildtAbAutoApps()
+        private void buildTabAutoApps()
         {
             try
             {
@@ -558,7 +558,7 @@ namespace colorclassic
                         cb.Appearance = Appearance.Button;
                         cb.Text = "";
                         cb.BackgroundImageLayout = ImageLayout.Center;
-                        cb.CheckedChanged += new EventHandler(CheckBox_CheckedChanged1);
+                        cb.CheckedChanged += new EventHandler(rowCheckBox_CheckedChanged);
                         panel.Controls.Add(cb);
 
 
@@ -670,7 +670,7 @@ namespace colorclassic
             }
         }
 
-        private void CheckBox_CheckedChanged1(object sender, EventArgs e)
+        private void rowCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
@@ -705,7 +705,7 @@ namespace colorclassic
             form1.addToAutoProfileMenuDropDownItemClicked(e);
             // The add menu is filled and handled by the main form, so the rows are rebuilt
             // afterwards to show the new entry.
-            buildtAbAutoApps();
+            buildTabAutoApps();
         }
 
         private void menuStripAutoApps_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -771,7 +771,7 @@ namespace colorclassic
                 if (e.ClickedItem == deleteSelectedMenu)
                 {
                     savedSettings.Save();
-                    buildtAbAutoApps();
+                    buildTabAutoApps();
                 }
             }
             catch (Exception ex)
@@ -861,7 +861,7 @@ namespace colorclassic
                     // The settings are saved once, after all lines are read. Malformed lines have
                     // already been dropped one by one by the catch.
                     savedSettings.Save();
-                    buildtAbAutoApps();
+                    buildTabAutoApps();
                 }
             }
             catch (Exception ex)
