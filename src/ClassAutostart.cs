@@ -35,7 +35,7 @@ namespace colorclassic
         {
             RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
             if (isAutostart)
-            { key.SetValue(System.Windows.Forms.Application.ProductName, System.Windows.Forms.Application.ExecutablePath + " autostart"); }
+            { key.SetValue(System.Windows.Forms.Application.ProductName, System.Windows.Forms.Application.ExecutablePath + " " + Form1.autostartText); }
             else
             {
                 // Passing false means a missing value throws nothing, so disabling twice is

@@ -15,6 +15,7 @@ namespace colorclassic
         COLOR_MENUTEXT = 7,
         COLOR_WINDOWTEXT = 8,
         COLOR_CAPTIONTEXT = 9,
+        COLOR_ACTIVEBORDER = 10,
         COLOR_INACTIVEBORDER = 11,
         COLOR_APPWORKSPACE = 12,
         COLOR_HIGHLIGHT = 13,

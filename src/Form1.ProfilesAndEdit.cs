@@ -60,7 +60,7 @@ namespace colorclassic
         }
 
         /// <summary>
-        /// One channel is forced to 255 and the other two are drawn from listMaxLength up to 234,
+        /// One channel is forced to 255 and the other two are drawn from 20 up to 234,
         /// because Random.Next excludes its upper bound. Style 0 maxes red, 1 maxes green, and any
         /// other value maxes blue.
         /// </summary>
@@ -68,7 +68,7 @@ namespace colorclassic
         {
             int bigger = 255;
 
-            int min = listMaxLength;
+            int min = 20;
             int max = 235;
             int red = rnd.Next(min, max);
             int green = rnd.Next(min, max);
@@ -570,9 +570,9 @@ namespace colorclassic
 
 
         /// <summary>
-        /// Draws a 4 pixel high, 35 pixel wide red marker along the bottom edge, starting at x =
-        /// listMaxLength. A copy is returned because the drawing bitmap is disposed when the using
-        /// block ends. Returns null on any failure, for example a zero-sized control.
+        /// Draws a 4 pixel high, 35 pixel wide red marker along the bottom edge, starting at x = 20.
+        /// A copy is returned because the drawing bitmap is disposed when the using block ends.
+        /// Returns null on any failure, for example a zero-sized control.
         /// </summary>
         public Bitmap menuBackImage(Control control)
         {
@@ -590,7 +590,7 @@ namespace colorclassic
                     {
                         using (Brush brush = new SolidBrush(color))
                         {
-                            g.FillRectangle(brush, listMaxLength, bmp.Height - 4, 35, 4);
+                            g.FillRectangle(brush, 20, bmp.Height - 4, 35, 4);
                         }
                     }
                     bmpSelected = new Bitmap(bmp);
@@ -614,7 +614,7 @@ namespace colorclassic
             {
                 // Empty text, or text containing "@", clears every highlight and skips both the
                 // name and the colour search.
-                if (String.IsNullOrWhiteSpace(searchTextBox.Text) || searchTextBox.Text.Contains("@"))
+                if (String.IsNullOrWhiteSpace(searchTextBox.Text) || searchTextBox.Text.Contains(searchSeparator))
                 {
 
 

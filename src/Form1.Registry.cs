@@ -106,7 +106,7 @@ namespace colorclassic
             sb.gDef = 180;
             sb.bDef = 180;
             sb.helpUrl = generalHelp;
-            sb.sysColorInt = firstKeyId;
+            sb.sysColorInt = (int)ColorIndexEnum.COLOR_ACTIVEBORDER;
             sb.WinApiName = "COLOR_ACTIVEBORDER";
             registryDefaultList.Add(sb);
 
@@ -1038,7 +1038,7 @@ namespace colorclassic
                 sb = new StringBuilder(1000);
                 // Spaces in the key path become non-breaking spaces, so the message box does not
                 // wrap inside the path.
-                sb.Append(string.Concat(LangClass.getTextFromDict("SaveTo") + ": HKEY_LOCAL_MACHINE\\" + keyName).Replace(" ", "\u00A0"));
+                sb.Append((LangClass.getTextFromDict("SaveTo") + ": " + regPreText + keyName).Replace(" ", "\u00A0"));
                 sb.Append(Environment.NewLine + LangClass.getTextFromDict("SavedItemCount") + " " + savedList.Count);
                 if (savedList.Any())
                 {

@@ -107,7 +107,7 @@ namespace colorclassic
             catch
             {
             }
-            tableLayoutPanel1.Padding = new Padding(listMaxLength, 15, 0, 0);
+            tableLayoutPanel1.Padding = new Padding(20, 15, 0, 0);
             foreach (sBase sb in registryDefaultList)
             {
                 DictClass.langDictOrig.Add(sb.regName, sb.ttName);
@@ -348,19 +348,19 @@ namespace colorclassic
 
                 if (Settings.Default.modAlt)
                 {
-                    modifiers = modifiers + 1;
+                    modifiers = modifiers + MOD_ALT;
                 }
                 if (Settings.Default.modShift)
                 {
-                    modifiers = modifiers + 4;
+                    modifiers = modifiers + MOD_SHIFT;
                 }
                 if (Settings.Default.modCtrl)
                 {
-                    modifiers = modifiers + 2;
+                    modifiers = modifiers + MOD_CONTROL;
                 }
                 if (Settings.Default.modWin)
                 {
-                    modifiers = modifiers + 8;
+                    modifiers = modifiers + MOD_WIN;
                 }
 
                 // HotkeyInt 1 selects number keys and 2 selects numpad keys. Any other value,

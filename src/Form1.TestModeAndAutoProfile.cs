@@ -205,9 +205,8 @@ namespace colorclassic
 
                 if (e.ClickedItem.Name.StartsWith("start"))
                 {
-                    // The counter is in timer ticks. Ten, twenty and thirty map to 100, 200 and
-                    // 300 ticks, which gives the "[10]" style countdown in the title when
-                    // firstKeyId is 10.
+                    // The counter is in timer ticks of 100 ms. Ten, twenty and thirty seconds map
+                    // to 100, 200 and 300 ticks, counted down in seconds ("[10]") in the title.
                     this.startCounter = 100;
                     if (e.ClickedItem == start20Menu)
                     {
@@ -328,11 +327,10 @@ namespace colorclassic
         private void timerTestMode_Tick(object sender, EventArgs e)
         {
             // Each tick decrements startCounter and the title shows the remaining count in groups
-            // of firstKeyId ticks, plus one. For example, with a counter of 100 and a firstKeyId
-            // of 10, the title shows 10 at first and reaches 1 on the last ten ticks. The
-            // decrement happens before the check, so a counter already at 0 or 1 ends the run on
-            // the next tick.
-            this.Text = Application.ProductName + " - [" + (--this.startCounter / firstKeyId + 1).ToString() + "]";
+            // of 10 ticks (a second), plus one. For example, with a counter of 100, the title
+            // shows 10 at first and reaches 1 on the last ten ticks. The decrement happens before
+            // the check, so a counter already at 0 or 1 ends the run on the next tick.
+            this.Text = Application.ProductName + " - [" + (--this.startCounter / 10 + 1).ToString() + "]";
             if (this.startCounter > 0)
             {
                 return;
@@ -1074,11 +1072,11 @@ namespace colorclassic
                 {
                     return;
                 }
-                // The extra form size beyond the minimum is shared out among the boxes: the width
-                // across firstKeyId columns and the height across listMaxLength rows. For example,
-                // 200 extra pixels over 10 columns adds 20 pixels of width to each box.
-                int pictureX = pictureList[0].MinimumSize.Width + (this.Width - this.MinimumSize.Width) / firstKeyId;
-                int pictureY = pictureList[0].MinimumSize.Height + (this.Height - this.MinimumSize.Height) / listMaxLength;
+                // Each box grows by a tenth of the extra form width beyond the minimum and by a
+                // twentieth of the extra height. For example, 200 extra pixels of width add 20
+                // pixels to each box.
+                int pictureX = pictureList[0].MinimumSize.Width + (this.Width - this.MinimumSize.Width) / 10;
+                int pictureY = pictureList[0].MinimumSize.Height + (this.Height - this.MinimumSize.Height) / 20;
                 Size pictureSize = new Size(pictureX,pictureY);
                 tableLayoutPanel1.SuspendLayout();
                 foreach (var x in pictureList)

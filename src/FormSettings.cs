@@ -430,7 +430,7 @@ namespace colorclassic
                     // Reset replaces the stored values with their defaults, then the main form
                     // restarts.
                     savedSettings.Reset();
-                    ((Form1)Application.OpenForms["Form1"]).restart(RestartEnum.User);
+                    form1.restart(RestartEnum.User);
                 }
             }
             catch (Exception ex)
@@ -448,7 +448,7 @@ namespace colorclassic
                     // Upgrade copies values from an earlier version's settings, then the main form
                     // restarts.
                     savedSettings.Upgrade();
-                    ((Form1)Application.OpenForms["Form1"]).restart(RestartEnum.User);
+                    form1.restart(RestartEnum.User);
                 }
             }
             catch (Exception ex)
@@ -640,7 +640,7 @@ namespace colorclassic
                     {
                         // Rows are 50 px high and placed 60 px apart, which leaves a 10 px gap.
                         // The third row (i = 2) sits at y = 120.
-                        panelList[i].Location = new Point(0, i * 6 * 10);
+                        panelList[i].Location = new Point(0, i * 60);
                         autoAppsPanel.Controls.Add(panelList[i]);
                     }
                     catch { }
