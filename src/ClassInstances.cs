@@ -33,7 +33,7 @@ namespace colorclassic
                 List<string> list = getAllAppNames();
                 foreach (string item in list)
                 {
-                    if (ClassInstances.concurrentAppNames.Contains<string>(item))
+                    if (concurrentAppNames.Contains<string>(item))
                     {
                         foundInstances.Add(item);
                     }
@@ -71,7 +71,7 @@ namespace colorclassic
             {
                 try
                 {
-                    string productName = FileVersionInfo.GetVersionInfo(ClassInstances.GetExecutablePathAboveVista(process.Id)).ProductName;
+                    string productName = FileVersionInfo.GetVersionInfo(GetExecutablePathAboveVista(process.Id)).ProductName;
                     if (!string.IsNullOrWhiteSpace(productName))
                     {
                         list.Add(productName);
@@ -111,7 +111,7 @@ namespace colorclassic
         private static extern bool QueryFullProcessImageName([In] IntPtr hprocess, [In] int dwFlags, [Out] StringBuilder lpExeName, out int size);
 
         [DllImport("kernel32.dll")]
-        private static extern IntPtr OpenProcess(ClassInstances.ProcessAccessFlags dwDesiredAccess, bool bInheritHandle, int dwProcessId);
+        private static extern IntPtr OpenProcess(ProcessAccessFlags dwDesiredAccess, bool bInheritHandle, int dwProcessId);
 
         /// <summary>
         /// Limited query access is enough for QueryFullProcessImageName and can open more processes
@@ -120,7 +120,7 @@ namespace colorclassic
         public static string GetExecutablePathAboveVista(int ProcessId)
         {
             StringBuilder stringBuilder = new StringBuilder(1024);
-            IntPtr hprocess = ClassInstances.OpenProcess(ClassInstances.ProcessAccessFlags.QueryLimitedInformation, false, ProcessId);
+            IntPtr hprocess = OpenProcess(ProcessAccessFlags.QueryLimitedInformation, false, ProcessId);
             if (hprocess != IntPtr.Zero)
             {
                 try
@@ -128,7 +128,7 @@ namespace colorclassic
                     int capacity = stringBuilder.Capacity;
                     // The size parameter carries the buffer capacity in and the written length
                     // out.
-                    if (ClassInstances.QueryFullProcessImageName(hprocess, 0, stringBuilder, out capacity))
+                    if (QueryFullProcessImageName(hprocess, 0, stringBuilder, out capacity))
                     {
                         return stringBuilder.ToString();
                     }
@@ -136,7 +136,7 @@ namespace colorclassic
                 finally
                 {
                     // The handle is closed on every path, including a failed query.
-                    ClassInstances.CloseHandle(hprocess);
+                    CloseHandle(hprocess);
                 }
             }
             // Reached when the open or the query fails; the caller swallows the exception.

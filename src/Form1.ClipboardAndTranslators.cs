@@ -29,12 +29,12 @@ namespace colorclassic
         {
           if (e.ClickedItem.Tag is HashSet<Color>)
           {
-            HashSet<Color> HS = (HashSet<Color>) e.ClickedItem.Tag;
+            HashSet<Color> colors = (HashSet<Color>) e.ClickedItem.Tag;
             // Swatch k pairs pictureList[k]'s color with radioList[k]. Non-matching swatches are
             // cleared, so marks from an earlier image don't linger.
             for (int k = 0; k < itemNumber; k++)
             {
-              if (HS.Contains(pictureList[k].BackColor)) radioList[k].BackgroundImage = menuBackImage(radioList[k], Color.Red);
+              if (colors.Contains(pictureList[k].BackColor)) radioList[k].BackgroundImage = menuBackImage(radioList[k], Color.Red);
               else radioList[k].BackgroundImage = null;
             }
           }
@@ -44,7 +44,8 @@ namespace colorclassic
     }
 
     void translatorsMenu_DropDownOpening(Object sender, EventArgs e) {
-      FormAbout.buildTranslatorsMenu(translatorsMenu); //sottomenu vuoti - li riempiamo ogni volta che l'utente li apre
+      // The submenu is filled anew each time the user opens it.
+      FormAbout.buildTranslatorsMenu(translatorsMenu);
     }
 
     void translatorsMenu_DropDownOpened(Object sender, EventArgs e)

@@ -843,10 +843,10 @@ namespace colorclassic
                 int index = getButtonIndex();
                 if (index >= 0)
                 {
-                    var baseItem = (registryDefaultList[index]);
+                    var baseItem = registryDefaultList[index];
                     // The default colour comes from the registry defaults stored for the selected
                     // slot.
-                    Color color = Color.FromArgb((int)baseItem.rDef, (int)baseItem.gDef, (int)baseItem.bDef);
+                    Color color = Color.FromArgb(baseItem.rDef, baseItem.gDef, baseItem.bDef);
                     pasteDefaultColorMenu.Image = getColorImage(color);
                 }
                 else
@@ -894,7 +894,7 @@ namespace colorclassic
                     {
                         return;
                     }
-                    pictureList[index].BackColor = Color.FromArgb((int)registryDefaultList[index].rDef, (int)registryDefaultList[index].gDef, (int)registryDefaultList[index].bDef);
+                    pictureList[index].BackColor = Color.FromArgb(registryDefaultList[index].rDef, registryDefaultList[index].gDef, registryDefaultList[index].bDef);
                     applyAndLogOffMenu.Enabled = true;
                 }
                 catch (Exception ex)
@@ -1248,7 +1248,7 @@ namespace colorclassic
                         }
                         else
                         {
-                            text = LangClass.getTextFromDict("Profile") + " " + ((int)(tag + 1));
+                            text = LangClass.getTextFromDict("Profile") + " " + (tag + 1);
                         }
                         // The tray tooltip shows the product name with the active selection on a
                         // second line.

@@ -899,8 +899,7 @@ namespace colorclassic
                 {
                     // For example "00000010" parses to 16. The leading zero byte keeps the value
                     // inside the positive Int32 range.
-                    int int32 = Convert.ToInt32(item.Value, 16);
-                    defaultKey.SetValue(item.Key, int32, RegistryValueKind.DWord);
+                    defaultKey.SetValue(item.Key, Convert.ToInt32(item.Value, 16), RegistryValueKind.DWord);
                 }
                 catch
                 {

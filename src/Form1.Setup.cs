@@ -280,12 +280,12 @@ namespace colorclassic
             randomStyle3Menu.Tag = TestModeColorsEnum.Random3;
             setCustomTestColor();
 
-            profile1Menu.Tag = (int)0;
-            profile2Menu.Tag = (int)1;
-            profile3Menu.Tag = (int)2;
-            profile4Menu.Tag = (int)3;
-            defaultRestoreMenu.Tag = (int)4;
-            registryRestoreMenu.Tag = (int)5;
+            profile1Menu.Tag = 0;
+            profile2Menu.Tag = 1;
+            profile3Menu.Tag = 2;
+            profile4Menu.Tag = 3;
+            defaultRestoreMenu.Tag = 4;
+            registryRestoreMenu.Tag = 5;
 
             hideButton.Click += HideButton_Click;
             // ESC hides the window because hideButton is the form's CancelButton.

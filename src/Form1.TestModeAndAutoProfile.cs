@@ -22,7 +22,7 @@ namespace colorclassic
             {
                 if (menu.BackgroundImage != null)
                 {
-                    menu.BackgroundImage = (Image)LangClass.ctxMenuBackImage(menu, Color.Red);
+                    menu.BackgroundImage = LangClass.ctxMenuBackImage(menu, Color.Red);
                 }
             }
         }
@@ -111,7 +111,7 @@ namespace colorclassic
                     {
                         if (e.ClickedItem == selectAllMenu)
                         {
-                            x.BackgroundImage = (Image)menuBackImage(x);
+                            x.BackgroundImage = menuBackImage(x);
                         }
                         else
                         {
@@ -127,7 +127,7 @@ namespace colorclassic
                     {
                         if (x.BackgroundImage == null)
                         {
-                            x.BackgroundImage = (Image)menuBackImage(x);
+                            x.BackgroundImage = menuBackImage(x);
                         }
                         else
                         {
@@ -158,7 +158,7 @@ namespace colorclassic
                     {
                         if (tableLayoutPanel1.GetColumn(x) == column)
                         {
-                            x.BackgroundImage = (Image)menuBackImage(x);
+                            x.BackgroundImage = menuBackImage(x);
                         }
                     }
                     return;
@@ -197,7 +197,7 @@ namespace colorclassic
                         }
                         else
                         {
-                            radioList[inx].BackgroundImage = (Image)menuBackImage(radioList[inx]);
+                            radioList[inx].BackgroundImage = menuBackImage(radioList[inx]);
                         }
                     }
                     return;
@@ -430,7 +430,7 @@ namespace colorclassic
                             }
                             if (inx == savedSettings.TestModeColorsInt)
                             {
-                                (x as ToolStripMenuItem).BackgroundImage = (Image)LangClass.ctxMenuBackImage(x as ToolStripMenuItem, Color.Red);
+                                (x as ToolStripMenuItem).BackgroundImage = LangClass.ctxMenuBackImage(x as ToolStripMenuItem, Color.Red);
                             }
                             else
                             {
@@ -880,7 +880,7 @@ namespace colorclassic
                     AutoStruct autoStruct = (AutoStruct)((ToolStripItem)x).Tag;
                     if (savedSettings.processNameAutoProfile.Contains(autoStruct.processName))
                     {
-                        ((ToolStripItem)x).BackgroundImage = (Image)LangClass.ctxMenuBackImage((ToolStripMenuItem)x, Color.Red);
+                        ((ToolStripItem)x).BackgroundImage = LangClass.ctxMenuBackImage((ToolStripMenuItem)x, Color.Red);
                     }
                 }
                 catch { }

@@ -450,7 +450,7 @@ namespace colorclassic {
 				// i % itemNumber repeats the default color set for each profile. For example, i =
 				// 40 takes default item 9.
 				int itemIndex = i % itemNumber;
-				string c = ColorTranslator.ToHtml(Color.FromArgb((int)registryDefaultList[itemIndex].rDef, (int)registryDefaultList[itemIndex].gDef, (int)registryDefaultList[itemIndex].bDef));
+				string c = ColorTranslator.ToHtml(Color.FromArgb(registryDefaultList[itemIndex].rDef, registryDefaultList[itemIndex].gDef, registryDefaultList[itemIndex].bDef));
 				savedSettings.profileData.Add(c);
 			}
 
