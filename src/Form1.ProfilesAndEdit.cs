@@ -1095,7 +1095,7 @@ namespace colorclassic
         {
             try
             {
-                registryMenu.Checked = (savedSettings.NamesInt == 1);
+                registryMenu.Checked = (savedSettings.NamesInt == (int)NamesEnum.Registry);
                 windowsMenu.Checked = !registryMenu.Checked;
             }
             catch { }
@@ -1115,12 +1115,12 @@ namespace colorclassic
                         // On exit with a licence, mode 0 restores the registry colours and mode 1
                         // the defaults, and any other mode leaves the current colours. Errors are
                         // swallowed so Close always runs.
-                        if (savedSettings.closeModeInt == 0)
+                        if (savedSettings.closeModeInt == (int)CloseModeEnum.Registry)
                         {
                             regImport();
                             applyNow();
                         }
-                        else if (savedSettings.closeModeInt == 1)
+                        else if (savedSettings.closeModeInt == (int)CloseModeEnum.Default)
                         {
                             loadDefaultColors();
                             applyNow();
@@ -1154,7 +1154,7 @@ namespace colorclassic
                 try
                 {
                     // Index 0 is the language restored by the tray reset.
-                    savedSettings.currentLanguage = 0;
+                    savedSettings.currentLanguage = (int)LanguagesEnum.en;
                     savedSettings.Save();
                     LangClass.currentLanguageOut(this);
                 }

@@ -41,7 +41,7 @@ namespace colorclassic
         private void rbKiir()
         {
             // NamesInt 0 shows the Windows names and any other value shows the registry names.
-            bool showWindowsNames = savedSettings.NamesInt == 0;
+            bool showWindowsNames = savedSettings.NamesInt == (int)NamesEnum.Windows;
 
             for (int i = 0; i < itemNumber; i++)
             {
@@ -187,7 +187,7 @@ namespace colorclassic
             LangClass.langMenuInit(languagesMainMenu);
 
             // Language 0 skips the translation pass and keeps the designer texts.
-            if (Settings.Default.currentLanguage != 0)
+            if (Settings.Default.currentLanguage != (int)LanguagesEnum.en)
             {
                 LangClass.languageChangedInit();
                 LangClass.currentLanguageOut(this);
@@ -422,11 +422,11 @@ namespace colorclassic
 
                 // ShowApplyInt 2 hides apply-now and 1 hides apply-and-log-off. Any other value
                 // shows both.
-                if (savedSettings.ShowApplyInt == 2)
+                if (savedSettings.ShowApplyInt == (int)ShowApplyEnum.ApplyLogOff)
                 {
                     applyNowMenu.Visible = false;
                 }
-                else if (savedSettings.ShowApplyInt == 1)
+                else if (savedSettings.ShowApplyInt == (int)ShowApplyEnum.ApplyNow)
                 {
                     applyAndLogOffMenu.Visible = false;
                 }

@@ -222,7 +222,7 @@ namespace colorclassic
                     Color c = Color.Red;
                     // TestModeColorsInt values 0 to 5 index testModeColorsArray. Values 6, 7 and 8
                     // or more pick random style 1, 2 or 3.
-                    bool random = savedSettings.TestModeColorsInt >= 6;
+                    bool random = savedSettings.TestModeColorsInt >= (int)TestModeColorsEnum.Random1;
                     try
                     {
                         if (!random)
@@ -242,11 +242,11 @@ namespace colorclassic
                             // that are not selected. Only selected items receive it.
                             if (random)
                             {
-                                if (savedSettings.TestModeColorsInt == 6)
+                                if (savedSettings.TestModeColorsInt == (int)TestModeColorsEnum.Random1)
                                 {
                                     c = getRandomColor(0);
                                 }
-                                else if (savedSettings.TestModeColorsInt == 7)
+                                else if (savedSettings.TestModeColorsInt == (int)TestModeColorsEnum.Random2)
                                 {
                                     c = getRandomColor(1);
                                 }
@@ -298,19 +298,19 @@ namespace colorclassic
                 // applied.
                 this.openSelectionMenu.Enabled = !string.IsNullOrWhiteSpace(savedSettings.testModeItems) && savedSettings.testModeItems.Length == itemNumber;
 
-                if (savedSettings.TestModeColorsInt < 6)
+                if (savedSettings.TestModeColorsInt < (int)TestModeColorsEnum.Random1)
                 {
                     this.colorMenu.Image = getColorImage(testModeColorsArray[savedSettings.TestModeColorsInt]);
                 }
                 else
                 {
-                    if (savedSettings.TestModeColorsInt == 6)
+                    if (savedSettings.TestModeColorsInt == (int)TestModeColorsEnum.Random1)
                     {
                         this.colorMenu.Image = Resources.number1;
                     }
                     else
                     {
-                        if (savedSettings.TestModeColorsInt == 7)
+                        if (savedSettings.TestModeColorsInt == (int)TestModeColorsEnum.Random2)
                         {
                             this.colorMenu.Image = Resources.number2;
                         }
@@ -424,7 +424,7 @@ namespace colorclassic
                             // below 6 get a colour swatch, and the current selection is marked
                             // with a background image.
                             int inx = (int)((ToolStripItem)x).Tag;
-                            if (inx < 6)
+                            if (inx < (int)TestModeColorsEnum.Random1)
                             {
                                 ((ToolStripItem)x).Image = getColorImage(testModeColorsArray[inx]);
                             }
